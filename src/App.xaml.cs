@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace AplikacjaWPF_LinqToSQL
+{
+    public partial class App : Application
+    {
+    }
+}
