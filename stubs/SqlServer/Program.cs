@@ -53,7 +53,7 @@ void Serve(NetworkStream stream)
                 else if (type == 0x10) // LOGIN7: any login is accepted
                     Login(w);
                 else if (type == 0x01) // SQL batch: ALL_HEADERS, then the text
-                    Batch(w, Encoding.Unicode.GetString(data, BitConverter.ToInt32(data, 0), data.Length - BitConverter.ToInt32(data, 0)));
+                    Batch(w, Encoding.Unicode.GetString(data.AsSpan(BitConverter.ToInt32(data, 0))));
                 else if (type == 0x03)
                     Rpc(w, new BinaryReader(new MemoryStream(data)));
             }
@@ -102,7 +102,7 @@ void Login(BinaryWriter w)
         BVarChar(t, "Microsoft SQL Server");
         t.Write(new byte[] { 10, 0, 0, 0 });
     });
-    Done(w, 0xFD, 0, 0);
+    Done(w, 0xFD, 0, -1);
 }
 
 void Batch(BinaryWriter w, string sql)
@@ -110,12 +110,12 @@ void Batch(BinaryWriter w, string sql)
     try
     {
         var count = Execute(w, sql, [], 0xFD);
-        Done(w, 0xFD, count < 0 ? 0 : 0x10, count);
+        Done(w, 0xFD, 0, count);
     }
     catch (Exception e)
     {
         Error(w, e.Message);
-        Done(w, 0xFD, 2, 0);
+        Done(w, 0xFD, 2, -1);
     }
 }
 
@@ -154,7 +154,7 @@ void Rpc(BinaryWriter w, BinaryReader r)
     catch (Exception e)
     {
         Error(w, e.Message);
-        Done(w, 0xFE, 2, 0);
+        Done(w, 0xFE, 2, -1);
         return;
     }
     w.Write((byte)0x79); // RETURNSTATUS
@@ -167,12 +167,10 @@ void Rpc(BinaryWriter w, BinaryReader r)
         w.Write((ushort)i);
         BVarChar(w, p.Name);
         w.Write((byte)1);
-        w.Write(0); // user type
-        w.Write((ushort)1); // nullable
         TypeInfo(w, p.IsInt);
         Value(w, p.IsInt, p.Name == exec.Groups[1].Value ? 0 : p.Value);
     }
-    Done(w, 0xFE, count < 0 ? 0 : 0x10, count);
+    Done(w, 0xFE, 0, count);
 }
 
 // Runs the SQL with its parameters bound; each result set goes back as COLMETADATA, ROWs and a DONE.
@@ -190,8 +188,6 @@ int Execute(BinaryWriter w, string sql, List<(string Name, object Value)> parame
         w.Write((ushort)reader.FieldCount);
         for (var i = 0; i < reader.FieldCount; i++)
         {
-            w.Write(0); // user type
-            w.Write((ushort)1); // nullable
             TypeInfo(w, isInt[i]);
             BVarChar(w, reader.GetName(i));
         }
@@ -202,7 +198,7 @@ int Execute(BinaryWriter w, string sql, List<(string Name, object Value)> parame
             for (var i = 0; i < reader.FieldCount; i++)
                 Value(w, isInt[i], reader.GetValue(i));
         }
-        Done(w, done, 0x11, rows);
+        Done(w, done, 1, rows);
     } while (reader.NextResult());
     return reader.RecordsAffected;
 }
@@ -228,9 +224,11 @@ object ReadNVarChar(BinaryReader r)
     return Encoding.Unicode.GetString(text.ToArray());
 }
 
-// INT goes as INTN(4), anything else as NVARCHAR(MAX)
+// User type, flags (nullable) and type: INT goes as INTN(4), anything else as NVARCHAR(MAX)
 void TypeInfo(BinaryWriter w, bool isInt)
 {
+    w.Write(0);
+    w.Write((ushort)1);
     if (isInt)
     {
         w.Write((byte)0x26);
@@ -270,12 +268,13 @@ void Error(BinaryWriter w, string message) => Token(w, 0xAA, t =>
     t.Write(1); // line
 });
 
+// A count below 0 is no count; any other goes with the DONE_COUNT flag
 void Done(BinaryWriter w, byte token, int status, long count)
 {
     w.Write(token);
-    w.Write((ushort)status);
+    w.Write((ushort)(count < 0 ? status : status | 0x10));
     w.Write((ushort)0);
-    w.Write(count);
+    w.Write(Math.Max(count, 0));
 }
 
 void Token(BinaryWriter w, byte token, Action<BinaryWriter> body)
