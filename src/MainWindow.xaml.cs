@@ -25,17 +25,14 @@ namespace AplikacjaWPF_LinqToSQL
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            System.Windows.Data.CollectionViewSource osobaViewSource = ((System.Windows.Data.CollectionViewSource)(this.FindResource("osobaViewSource")));
-         
-        
             // The key must match x:Key in MainWindow.xaml; FindResource throws when it is not
             // found.
-            System.Windows.Data.CollectionViewSource osobaViewSource1 =
+            System.Windows.Data.CollectionViewSource osobaViewSource =
    ((System.Windows.Data.CollectionViewSource)(this.FindResource("osobaViewSource")));
 
             // Setting the table here also feeds osobaListaRozmówsViewSource, which reads
             // ListaRozmóws of the current person, so the lower grid follows the selected row.
-            osobaViewSource1.Source = bazaDanych.Osobas;
+            osobaViewSource.Source = bazaDanych.Osobas;
         }
     }
 }
